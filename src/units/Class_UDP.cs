@@ -1,4 +1,5 @@
 using System;
+using System.Configuration;
 using System.Net.Sockets;
 using System.Net;
 using System.Text;
@@ -42,7 +43,7 @@ namespace UDP_Server.units
                 // propagates to the caller.
                 my_socket.Bind(local_ep);
 
-                m_RemoteEP = new IPEndPoint(IPAddress.Broadcast, RemotePort);//远程
+                m_RemoteEP = new IPEndPoint(IPAddress.Parse(ConfigurationManager.AppSettings["RemoteIP"]), RemotePort);//远程
                 //可以广播数据包
                 my_socket.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.Broadcast, 1);
                 // A datagram longer than 1024 bytes does not fit, and the receive reports an error
@@ -150,7 +151,7 @@ namespace UDP_Server.units
         /// <returns></returns>
         public bool SendData(byte[] data)
         {
-            IPEndPoint sendip = new IPEndPoint(IPAddress.Broadcast, RemotePort);
+            IPEndPoint sendip = new IPEndPoint(IPAddress.Parse(ConfigurationManager.AppSettings["RemoteIP"]), RemotePort);
             try
             {
                 SendSocketArgs.SetBuffer(data, 0, data.Length);//存储要发送的数据
