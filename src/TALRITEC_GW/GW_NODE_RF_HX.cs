@@ -55,6 +55,7 @@ namespace UDP_Server.TALRITEC_GW
             sendmsg[16] =System.Convert.ToByte(tmp / 256);
             sendmsg[15] = System.Convert.ToByte(tmp % 256);
             devce1.SendData(sendmsg);
+            dataGridView_Node_RF_HX.Rows.Clear();
         }
 
         private void bt_reg_intvec_set_Click(object sender, EventArgs e)
@@ -181,7 +182,6 @@ namespace UDP_Server.TALRITEC_GW
                 nod_mout = datt[y + 5];
                 for (int i = (y+6),j=0; j < nod_mout; j++)
                 {
-                    // Rows are appended to what the grid already holds; it is not cleared first.
                     xx = dataGridView_Node_RF_HX.Rows.Add();
                     this.dataGridView_Node_RF_HX.Rows[xx].Cells[0].Value = (xx+1).ToString();
                     // Plain decimal, the form the write path parses back.
