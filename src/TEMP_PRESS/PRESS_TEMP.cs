@@ -330,32 +330,32 @@ namespace UDP_Server.TEMP_PRESS
             UInt16 vtemp = (UInt16)Convert.ToInt16(tb_TP_range_upper2.Text);
             cmd[p++] = 0x05;
             cmd[p++] = 0x04;
-            cmd[p++] = 0x10;
+            cmd[p++] = 0x11;
             cmd[p++] = (byte)(vtemp/ 256);
             cmd[p++] = (byte)(vtemp % 256);
             vtemp = (UInt16)Convert.ToInt16(tb_TP_range_lower2.Text);
             cmd[p++] = 0x05;
             cmd[p++] = 0x04;
-            cmd[p++] = 0x20;
+            cmd[p++] = 0x21;
             cmd[p++] = (byte)(vtemp / 256);
             cmd[p++] = (byte)(vtemp % 256);
 
             vtemp = (UInt16)Convert.ToInt16(tb_TP_alarm_upper2.Text);
             cmd[p++] = 0x05;
             cmd[p++] = 0x04;
-            cmd[p++] = 0x30;
+            cmd[p++] = 0x31;
             cmd[p++] = (byte)(vtemp / 256);
             cmd[p++] = (byte)(vtemp % 256);
             vtemp = (UInt16)Convert.ToInt16(tetb_TP_alarm_upper2.Text);
             cmd[p++] = 0x05;
             cmd[p++] = 0x04;
-            cmd[p++] = 0x40;
+            cmd[p++] = 0x41;
             cmd[p++] = (byte)(vtemp / 256);
             cmd[p++] = (byte)(vtemp % 256);
 
             cmd[p++] = 0x05;
             cmd[p++] = 0x04;
-            cmd[p++] = 0x50;
+            cmd[p++] = 0x51;
             cmd[p++] = 0x00;
             if (checkBox_alarm_enable2.Checked)
                 cmd[p++] = 0x01;
