@@ -17,15 +17,7 @@ import argparse
 import os
 import select
 
-
-def crc16(data):
-    """CRC-16/MODBUS."""
-    crc = 0xFFFF
-    for byte in data:
-        crc ^= byte
-        for _ in range(8):
-            crc = (crc >> 1) ^ 0xA001 if crc & 1 else crc >> 1
-    return crc
+from gateway import crc16
 
 
 def item(address, value):

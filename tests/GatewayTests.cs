@@ -163,13 +163,14 @@ namespace UDP_Server.Tests
             Assert.Equal(0, Gateway.Available);
 
             foreach (string[] limit in new[] {
-                new[] { "bt_gw_485", "bt_Add_Node", "35" }, new[] { "bt_gw_rf_modbus", "bt_Add_Node", "35" }, new[] { "bt_gw_rf_hx", "bt_Add_Node", "8" } })
+                new[] { "bt_gw_485", "dataGridView_NODE_485", "35" }, new[] { "bt_gw_rf_modbus", "dataGridView_Node_RF_MODBUS", "35" }, new[] { "bt_gw_rf_hx", "", "8" } })
             {
                 Form list = OpenGateway<Form>(limit[0], "0A0B0C0D0E42");
-                AssertLimit(list, limit[1], int.Parse(limit[2]));
-                if (limit[2] == "35")
+                AssertLimit(list, "bt_Add_Node", int.Parse(limit[2]));
+                if (limit[1] != "")
                 {
-                    Ui.ClickCell(Ui.Get(() => list.Controls.OfType<Control>().SelectMany(c => c.Controls.OfType<DataGridView>()).First()), 2, 0);
+                    // The mapping editor that the row's link opens holds 8 rows.
+                    Ui.ClickCell(Ui.C<DataGridView>(list, limit[1]), 2, 0);
                     Form editor = Ui.Get(() => Application.OpenForms.Cast<Form>().Last());
                     AssertLimit(editor, "button2", 8);
                     Ui.Do(editor.Close);
