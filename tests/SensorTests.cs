@@ -82,6 +82,21 @@ namespace UDP_Server.Tests
         }
 
         [Fact]
+        public void PressureReadStopsBeforeTheCheck()
+        {
+            PRESS_TEMP w = Ui.Open<PRESS_TEMP>("bt_press_temp");
+            using (Device device = new Device(w))
+            {
+                Ui.Do(() => Ui.C<Button>(w, "bt_TP_Read_Para").PerformClick());
+                Ui.AssertFrame(device.Frame(), 0x11);
+                // This item makes the reply's check 00 DC: its low byte 0 must not be walked as an item.
+                device.Reply(0x71, new byte[] { 9, 0, 2 }.Concat(Encoding.ASCII.GetBytes("V0.1.6")).ToArray());
+                Assert.Equal("读取参数成功", Ui.Box());
+                Assert.Equal("V0.1.6", Ui.C<TextBox>(w, "tb_gas_code_version").Text);
+            }
+        }
+
+        [Fact]
         public void NodeAddressReadAndWrite()
         {
             rs485_node w = Ui.Open<rs485_node>("bt_rs485_node");

@@ -37,9 +37,16 @@ namespace UDP_Server.Tests
             return form;
         }
 
-        public static void Do(Action action) { Main.Invoke(action); }
+        public static void Do(Action action) { Get(() => { action(); return 0; }); }
 
-        public static T Get<T>(Func<T> func) { return (T)Main.Invoke(func); }
+        /// <summary>Runs func on the UI thread; fails, rather than waits for ever, when that thread hangs.</summary>
+        public static T Get<T>(Func<T> func)
+        {
+            if (!Main.InvokeRequired) return func();
+            IAsyncResult call = Main.BeginInvoke(func);
+            Assert.True(call.AsyncWaitHandle.WaitOne(10000), "the UI thread does not answer");
+            return (T)Main.EndInvoke(call);
+        }
 
         public static T C<T>(Control parent, string name) where T : Control
         {

@@ -34,9 +34,9 @@ namespace UDP_Server.TEMP_PRESS
             switch (data[3])
             {
                 case 0x71:
-                    // Walks records until the frame length from byte 2 is reached, not until the
-                    // end of the array.
-                    while (byteindex < data[2])
+                    // Walks records until the check bytes and the end byte, the last three of the
+                    // frame length from byte 2, not until the end of the array.
+                    while (byteindex < data[2] - 3)
                     {
                         // A record is read only when at least its header and first value byte lie
                         // inside the array; otherwise it is skipped but still stepped over.
