@@ -47,7 +47,7 @@ namespace UDP_Server
             devce1.DataReceived += new Lib.Even.DataReceivedHandler(devce1_DataReceived);
         }
 
-        //UDP接收，在线程池线程上执行，data为整个接收缓冲区
+        //UDP接收，在线程池线程上执行，data为收到的字节
         private void devce1_DataReceived(object sender, byte[] data)
         {
             // 按第1、2字节的帧长度截取

@@ -98,12 +98,13 @@ namespace UDP_Server.Tests
             {
                 for (int i = 0; i < 2; i++) Ui.C<Button>(editor, "button2").PerformClick();
                 grid.Rows[1].Cells[2].Value = "0x0510";
+                grid.Rows[1].Cells[5].Value = "V";
                 Ui.C<Button>(editor, "bt_reg_intvec_set").PerformClick();
             });
             byte[] write = Receive();
             Ui.AssertFrame(write, 0x0D);
             Assert.Equal(new byte[] { 4, channel }, new[] { write[13], write[18] });
-            Assert.Equal(new byte[] { 2, 3, 5, 1, 0, 0, 0, 9, 0x12, 2, 3, 5, 0x10, 0, 0, 0, 9, 0x12 }, write.Skip(19).Take(write.Length - 22));
+            Assert.Equal(new byte[] { 2, 3, 5, 1, 0, 0, 0, 9, 0x12, 2, 3, 5, 0x10, 0, 0, 0, 51, 0x12 }, write.Skip(19).Take(write.Length - 22));
 
             Ui.Do(() => { grid.Rows[0].Selected = grid.Rows[1].Selected = true; Ui.C<Button>(editor, "button1").PerformClick(); });
             Assert.Equal(0, Ui.Get(() => grid.Rows.Count));
@@ -114,7 +115,7 @@ namespace UDP_Server.Tests
 
             Reply(Ui.Recode(write, 0x8C));
             Ui.WaitFor(() => grid.Rows.Count == 2);
-            Assert.Equal("0x0510 cm 2 无符号整型数据", Ui.Get(() => string.Join(" ", new[] { 2, 5, 6, 7 }.Select(i => grid.Rows[1].Cells[i].Value))));
+            Assert.Equal("0x0510 V 2 无符号整型数据", Ui.Get(() => string.Join(" ", new[] { 2, 5, 6, 7 }.Select(i => grid.Rows[1].Cells[i].Value))));
             Ui.Do(editor.Close);
             Ui.Do(w.Close);
         }
@@ -130,13 +131,12 @@ namespace UDP_Server.Tests
                 grid.Rows[0].Selected = true;
                 Ui.C<Button>(w, "bt_del_node").PerformClick();
                 grid.Rows[0].Cells[2].Value = "单路气体";
-                grid.Rows[1].Cells[2].Value = "DIDO设备";
                 Ui.C<Button>(w, "bt_NodeSet").PerformClick();
             });
             byte[] write = Receive();
             Ui.AssertFrame(write, 0x09);
             Assert.Equal(2, write[15]);
-            Assert.Equal(new byte[] { 5, 0, 0, 5, 2, 6, 0, 0, 1, 0, 7, 5, 1, 0, 5, 3, 6, 1, 0, 1, 0, 9 }, write.Skip(16).Take(write.Length - 19));
+            Assert.Equal(new byte[] { 5, 0, 0, 5, 2, 6, 0, 0, 1, 0, 7, 5, 1, 0, 5, 3, 6, 1, 0, 1, 0, 1 }, write.Skip(16).Take(write.Length - 19));
 
             for (int i = 0; i < 2; i++)
             {
@@ -144,9 +144,11 @@ namespace UDP_Server.Tests
                 Ui.AssertFrame(Receive(), 0x08);
                 Assert.Equal(0, Ui.Get(() => grid.Rows.Count));
                 Reply(Ui.Recode(write, 0x88));
+                // A burst of datagrams right behind the reply must not change the reply the window gets.
+                for (int k = 0; k < 50; k++) Reply(Ui.Recode(write, 0x92));
                 Ui.WaitFor(() => grid.Rows.Count == 2);
             }
-            Assert.Equal("3 DIDO设备", Ui.Get(() => grid.Rows[1].Cells[1].Value + " " + grid.Rows[1].Cells[2].Value));
+            Assert.Equal("3 单路温度采集设备", Ui.Get(() => grid.Rows[1].Cells[1].Value + " " + grid.Rows[1].Cells[2].Value));
             Ui.Do(w.Close);
         }
 

@@ -75,6 +75,7 @@ namespace UDP_Server.Lib
             // 
             // btnCom
             // 
+            this.btnCom.Enabled = false;
             this.btnCom.Location = new System.Drawing.Point(47, 62);
             this.btnCom.Name = "btnCom";
             this.btnCom.Size = new System.Drawing.Size(91, 23);

@@ -141,7 +141,8 @@ namespace UDP_Server.Lib
             this.ComDevice.Read(readdata, 0, readdata.Length);
 
             //调用事件来形参返回数据
-            this.handlereceived(this, readdata);
+            if (this.handlereceived != null)
+                this.handlereceived(this, readdata);
         }
 
         /// <summary>

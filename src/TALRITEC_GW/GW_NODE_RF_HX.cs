@@ -107,7 +107,8 @@ namespace UDP_Server.TALRITEC_GW
                     sendmsg[len++] = 0x00;
                     sendmsg[len++] = 0x01;  //数据类型
                     sendmsg[len++] = 0x00;
-                    sendmsg[len++] = type_to_num(dataGridView_Node_RF_HX.Rows[x].Cells[2].Value.ToString());
+                    // A type left unchosen gives "", which type_to_num sends as the first type, 1.
+                    sendmsg[len++] = type_to_num(System.Convert.ToString(dataGridView_Node_RF_HX.Rows[x].Cells[2].Value));
 
                 }
 

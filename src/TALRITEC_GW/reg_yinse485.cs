@@ -233,13 +233,13 @@ namespace UDP_Server.TALRITEC_GW
                         this.dataGridView1.Rows.Add(row);
 
                         // Unpacks the byte built by the set handler; out-of-range decimals, type
-                        // or unit index (above 45) fall back to item 0.
+                        // or unit index (above 53, the last of the 54 units) fall back to item 0.
                         byte UnitPoint = (byte)(datt[star + 8 + i * 9] & 0x0f);
                         byte DataType = (byte)(datt[star + 8 + i * 9] / 16);
                         if (UnitPoint > 4) UnitPoint = 0;
                         if (DataType > 5) DataType = 0;
                         int index = datt[star + 6 + i * 9] * 256 + datt[star + 7 + i * 9];
-                        if (index > 45) index = 0;
+                        if (index > 53) index = 0;
                         
 
                         DataGridViewComboBoxCell cb1, cb2, cb3;

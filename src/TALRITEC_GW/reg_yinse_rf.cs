@@ -171,9 +171,10 @@ namespace UDP_Server.TALRITEC_GW
                     if (point > 5)
                         point = 0;
 
-                    // The unit index is big-endian. Indices above 45 show as item 0.
+                    // The unit index is big-endian. Indices above 53, past the 54 units,
+                    // show as item 0.
                     int ints = datt[12 + i * 9] * 256 + datt[13 + i * 9];
-                    if (ints > 45)
+                    if (ints > 53)
                         ints = 0;
 
                     // Row 0 exists only after the Rows.Add above, so this item-list lookup must

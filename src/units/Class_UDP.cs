@@ -3,6 +3,7 @@ using System.Configuration;
 using System.Net.Sockets;
 using System.Net;
 using System.Text;
+using System.Threading;
 using System.Windows.Forms;
 
 namespace UDP_Server.units
@@ -39,9 +40,17 @@ namespace UDP_Server.units
                 my_socket = new Socket(AddressFamily.InterNetwork, SocketType.Dgram, ProtocolType.Udp);//创建socket
                 
 
-                // Binding fails if another program already holds the local port, and the exception
-                // propagates to the caller.
-                my_socket.Bind(local_ep);
+                // Binding fails if another program already holds the local port; the socket is
+                // closed and the exception propagates to the caller.
+                try
+                {
+                    my_socket.Bind(local_ep);
+                }
+                catch
+                {
+                    my_socket.Close();
+                    throw;
+                }
 
                 m_RemoteEP = new IPEndPoint(IPAddress.Parse(ConfigurationManager.AppSettings["RemoteIP"]), RemotePort);//远程
                 //可以广播数据包
@@ -77,10 +86,11 @@ namespace UDP_Server.units
             try
             {
                 // A false return means the receive finished synchronously and Completed will not
-                // fire, so the result has to be handled here.
+                // fire, so the result is handled here, on a thread-pool thread, so that the
+                // StartReceive it calls again does not grow this stack.
                 if (!my_socket.ReceiveFromAsync(ReceiveSocketArgs)) //异步接收，如果I/O未完成，不会阻塞当前线程
                 {
-                    processReceived(ReceiveSocketArgs);
+                    ThreadPool.QueueUserWorkItem(o => processReceived(ReceiveSocketArgs));
                 }
             }
             catch
@@ -116,10 +126,12 @@ namespace UDP_Server.units
                 // 如果订阅了事件，执行异步调用，返回一个不会阻塞当前线程的IAsyncResult接口
                 if (DataReceived != null)
                 {
-                    // Subscribers get the whole 1024-byte buffer rather than just the count bytes
-                    // received, and the handler runs on a thread-pool thread, so touching form
-                    // controls from it needs Invoke.
-                    DataReceived.BeginInvoke(null, e.Buffer, null, null);
+                    // Subscribers get their own copy of the count bytes received, since the next
+                    // receive reuses the buffer, and the handler runs on a thread-pool thread, so
+                    // touching form controls from it needs Invoke.
+                    byte[] data = new byte[count];
+                    Array.Copy(e.Buffer, data, count);
+                    DataReceived.BeginInvoke(null, data, null, null);
                 }
             }
             // The receive is re-armed even after an empty or failed datagram, so one bad read does
